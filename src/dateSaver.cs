@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class dateSaver : MonoBehaviour {
+
+    [System.Serializable]
+    public class dateSave
+    {
+        public string data = newDate+string.Empty;
+
+        public static System.DateTime newDate = System.DateTime.Now;
+    }
+
+	// Use this for initialization
+	void Start () {
+        dateSave _t = new dateSave();
+        dateSave _t_ = new dateSave();
+
+        _t_ = JsonUtility.FromJson<dateSave>(PlayerPrefs.GetString("dateSave"));
+
+        System.TimeSpan t = System.Convert.ToDateTime(_t.data) - System.Convert.ToDateTime(_t_.data);
+
+        int hours = t.Hours;
+        int minutes = t.Minutes;
+        int sec = t.Seconds;
+
+        int seconds = 0;
+
+        seconds += hours * 3600 + minutes * 60 + sec;
+
+        PlayerData.Player.Timer -= seconds;
+
+        if (PlayerData.Player.Timer < 0)
+        {
+            PlayerData.Player.Timer = 0;
+        }
+	
+	}
+
+    void FixedUpdate()
+    {
+        dateSave ds = new dateSave();
+        PlayerPrefs.SetString("dateSave",JsonUtility.ToJson(ds));
+    }
+	
+}
