@@ -5,7 +5,7 @@ public class dateSaver : MonoBehaviour {
     [System.Serializable]
     public class dateSave
     {
-        public string data = newDate+string.Empty;
+        public string data = System.DateTime.Now+string.Empty;
 
         public static System.DateTime newDate = System.DateTime.Now;
     }
@@ -19,7 +19,7 @@ public class dateSaver : MonoBehaviour {
 
         System.TimeSpan t = System.Convert.ToDateTime(_t.data) - System.Convert.ToDateTime(_t_.data);
 
-        int hours = t.Hours;
+        int hours = (int)t.TotalHours;
         int minutes = t.Minutes;
         int sec = t.Seconds;
 

@@ -164,7 +164,7 @@ public class inventory : MonoBehaviour {
                 PlayerData.Player.all += 1;
                 PlayerData.Player.hp = PlayerData.Player.maxhp;
 
-                GetComponent<levelUP>().lvlup();
+                GetComponent<levelUP>().PlayLevelUpSound();
 
                 GetComponent<messager>().mf("Получен новый уровень");
             }

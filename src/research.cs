@@ -40,9 +40,9 @@ public class research : MonoBehaviour
     //Показатели уровня опасности локаций
     private int[] danger = { 0, 1, 0, 3, 4, 5, 3 };
     /// <summary>
-    /// Both this table and the danger table above are indexed by PlayerData.Player.loc, so loc must
-    /// stay within 0–6. Each explored day adds loot[loc] caps and subtracts danger[loc] health: at
-    /// loc 4 that is +4 caps and −4 hp.
+    /// Both this table and the danger table above are indexed by PlayerData.Player.Location, so Location must
+    /// stay within 0–6. Each explored day adds loot[Location] caps and subtracts danger[Location] health: at
+    /// Location 4 that is +4 caps and −4 hp.
     /// </summary>
     private int[] loot = { 1, 2, 2, 3, 4, 5, 5 };
     //Мусор
@@ -184,14 +184,14 @@ public class research : MonoBehaviour
         // All the following ifs run, and a later match overwrites an earlier one, so the last true
         // condition decides the line. With day 7 and hp 20 the entry is "[День 7]  " plus t plus
         // the low-health sentence. With hp below zero the hp <= 0 test rewrites it as plain dated
-        // text. When carried weight exceeds maxw, the line becomes t alone, with no day prefix.
+        // text. When carried weight exceeds MaxWeight, the line becomes t alone, with no day prefix.
         if (PlayerData.lang == "rus")
         {
 
             if (PlayerData.Player.hp > 25) { LatestLogText.text = "[День " + PlayerData.Player.day + "]  " + t; }
             if (PlayerData.Player.hp <= 25 && PlayerData.Player.hp != 0) { LatestLogText.text = "[День " + PlayerData.Player.day + "]  " + t + " У меня плохое самочувствие."; }
             if (PlayerData.Player.hp <= 0) { LatestLogText.text = "[День " + PlayerData.Player.day + "]  " + t; }
-            if (PlayerData.Player.w > PlayerData.Player.maxw) { LatestLogText.text = "" + t; }
+            if (PlayerData.Player.Weight > PlayerData.Player.MaxWeight) { LatestLogText.text = "" + t; }
         }
 
         if (PlayerData.lang == "eng")
@@ -202,7 +202,7 @@ public class research : MonoBehaviour
             if (PlayerData.Player.hp > 25) { LatestLogText.text = "[Day " + PlayerData.Player.day + "]  " + t; }
             if (PlayerData.Player.hp <= 25 && PlayerData.Player.hp != 0) { LatestLogText.text = "[Day " + PlayerData.Player.day + "]  " + t + " I have a bad feeling."; }
             if (PlayerData.Player.hp <= 0) { LatestLogText.text = "[Day " + PlayerData.Player.day + "]  " + t; }
-            if (PlayerData.Player.w > PlayerData.Player.maxw) { LatestLogText.text = "" + t; }
+            if (PlayerData.Player.Weight > PlayerData.Player.MaxWeight) { LatestLogText.text = "" + t; }
         }
 
     }
@@ -220,7 +220,7 @@ public class research : MonoBehaviour
         {
             if (PlayerData.Player.hp > 0)
             {
-                if (PlayerData.Player.w <= PlayerData.Player.maxw)
+                if (PlayerData.Player.Weight <= PlayerData.Player.MaxWeight)
                 {
                     // timer is exactly zero only after Update has clamped it, so a tap during the
                     // cooldown skips the whole day. The fractionEvent roll further down still runs
@@ -253,16 +253,16 @@ public class research : MonoBehaviour
                         //Крышки
                         PlayerData.Player.cups += r(1, 1 + PlayerData.Player.lvl);
                         // At level 3, the line above adds r(1, 4), so 1–3 caps. Health then
-                        // changes by +armor, −0 to 3, −danger[loc], −rad and −lvl/3 with integer
-                        // division. Example at loc 4 with armor 1, rad 2 and level 5: +1 −(0..3)
+                        // changes by +armor, −0 to 3, −danger[Location], −rad and −lvl/3 with integer
+                        // division. Example at Location 4 with armor 1, rad 2 and level 5: +1 −(0..3)
                         // −4 −2 −1 gives a loss of 6–9 hp. Radiation then rises by 0 or 1 unless
-                        // armour number 3 is worn. Experience rises by 14+i to 17+i, and hunger
+                        // armour number 3 is worn. Experience rises by 14+Intellect to 17+Intellect, and hunger
                         // and thirst each drop by 2–4.
-                        PlayerData.Player.cups += loot[PlayerData.Player.loc];
+                        PlayerData.Player.cups += loot[PlayerData.Player.Location];
                         //Здоровье
                         PlayerData.Player.hp -= r(0, 4);
                         //Урон от зверей
-                        PlayerData.Player.hp -= danger[PlayerData.Player.loc];
+                        PlayerData.Player.hp -= danger[PlayerData.Player.Location];
                         //Урон от радиации
                         PlayerData.Player.hp -= PlayerData.Player.rad;
 
@@ -272,28 +272,28 @@ public class research : MonoBehaviour
 
 
                         //Риск получения радиации
-                        if (PlayerData.myArm.n != 3) { PlayerData.Player.rad += r(0, 2); }
+                        if (PlayerData.myArm.ArmorIndex != 3) { PlayerData.Player.rad += r(0, 2); }
                         //Опытность
-                        PlayerData.Player.exp += r(14 + PlayerData.Player.i, 18 + PlayerData.Player.i);
+                        PlayerData.Player.exp += r(14 + PlayerData.Player.Intellect, 18 + PlayerData.Player.Intellect);
                         //Сытость
                         PlayerData.Player.hung -= r(2, 4);
                         //Жажда
                         PlayerData.Player.thirst -= r(2, 4);
 
                         //Реклама
-                        PlayerData.Player.ads++;
+                        PlayerData.Player.AdsWatched++;
                         // The counter grows by one per explored day. With ads enabled, the check
                         // fires on the 36th day since the last reset. The counter resets whether
                         // or not an ad was ready, so an unready ad skips that round. When haveAds
                         // is "No", the counter keeps growing and never resets.
-                        if (PlayerData.haveAds != "No") if (PlayerData.Player.ads > 35)
+                        if (PlayerData.haveAds != "No") if (PlayerData.Player.AdsWatched > 35)
                             {
                                 if (Advertisement.IsReady())
                                 {
                                     Advertisement.Show();
                                 }
                                 print("Реклама");
-                                PlayerData.Player.ads = 0;
+                                PlayerData.Player.AdsWatched = 0;
                             };
 
 
@@ -319,7 +319,7 @@ public class research : MonoBehaviour
                         {
                             // A level-up needs exp above lvl × 600 and lvl below 38, so 38 is the
                             // highest level this path reaches. Going from level 2 needs more than
-                            // 1200 exp, about 78 taps at i = 0. Exp restarts at 0 rather than
+                            // 1200 exp, about 78 taps at Intellect = 0. Exp restarts at 0 rather than
                             // carrying the excess over, and hp refills to maxhp.
                             PlayerData.Player.lvl++;
                             PlayerData.Player.exp = 0;
@@ -398,11 +398,11 @@ public class research : MonoBehaviour
 
                         // Shop prices refresh after every explored day.
                         GetComponent<shopRashodniki>().uploadPrice();
-                        // Cooldown before the next tap, shorter when hunger, thirst and a are
-                        // high. With hung 90, thirst 90 and a 0: 1.2 − 0.1 − 0.1 = 1.0 s. A
+                        // Cooldown before the next tap, shorter when hunger, thirst and Agility are
+                        // high. With hung 90, thirst 90 and Agility 0: 1.2 − 0.1 − 0.1 = 1.0 s. A
                         // negative result is clamped to zero by Update on the next frame, so the
                         // next tap is allowed at once.
-                        timer = 1.2f - PlayerData.Player.hung / 900f - PlayerData.Player.thirst / 900f - PlayerData.Player.a / 18f;
+                        timer = 1.2f - PlayerData.Player.hung / 900f - PlayerData.Player.thirst / 900f - PlayerData.Player.Agility / 18f;
                     }
 
                     // This roll sits outside the cooldown test. Every tap with a backpack that is
@@ -426,7 +426,7 @@ public class research : MonoBehaviour
         {
             if (PlayerData.Player.hp > 0)
             {
-                if (PlayerData.Player.w <= PlayerData.Player.maxw)
+                if (PlayerData.Player.Weight <= PlayerData.Player.MaxWeight)
                 {
                     if (timer == 0)
                     {
@@ -451,11 +451,11 @@ public class research : MonoBehaviour
 
                         //Крышки
                         PlayerData.Player.cups += r(1, 1 + PlayerData.Player.lvl);
-                        PlayerData.Player.cups += loot[PlayerData.Player.loc];
+                        PlayerData.Player.cups += loot[PlayerData.Player.Location];
                         //Здоровье
                         PlayerData.Player.hp -= r(0, 4);
                         //Урон от зверей
-                        PlayerData.Player.hp -= danger[PlayerData.Player.loc];
+                        PlayerData.Player.hp -= danger[PlayerData.Player.Location];
                         //Урон от радиации
                         PlayerData.Player.hp -= PlayerData.Player.rad;
 
@@ -465,26 +465,26 @@ public class research : MonoBehaviour
 
 
                         //Риск получения радиации
-                        if (PlayerData.myArm.n != 3) { PlayerData.Player.rad += r(0, 2); }
+                        if (PlayerData.myArm.ArmorIndex != 3) { PlayerData.Player.rad += r(0, 2); }
                         //Опытность
-                        PlayerData.Player.exp += r(14 + PlayerData.Player.i, 18 + PlayerData.Player.i);
+                        PlayerData.Player.exp += r(14 + PlayerData.Player.Intellect, 18 + PlayerData.Player.Intellect);
                         //Сытость
                         PlayerData.Player.hung -= r(2, 4);
                         //Жажда
                         PlayerData.Player.thirst -= r(2, 4);
 
                         //Реклама
-                        PlayerData.Player.ads++;
+                        PlayerData.Player.AdsWatched++;
                         // Same ad rule as the Russian block, except that nothing is printed when
                         // it fires.
-                        if (PlayerData.haveAds != "No") if (PlayerData.Player.ads > 35)
+                        if (PlayerData.haveAds != "No") if (PlayerData.Player.AdsWatched > 35)
                             {
                                 if (Advertisement.IsReady())
                                 {
                                     Advertisement.Show();
                                 }
 
-                                PlayerData.Player.ads = 0;
+                                PlayerData.Player.AdsWatched = 0;
                             };
 
 
@@ -561,7 +561,7 @@ public class research : MonoBehaviour
                         PlayerData.Player.day += 1;
 
                         GetComponent<shopRashodniki>().uploadPrice();
-                        timer = 1.2f - PlayerData.Player.hung / 900f - PlayerData.Player.thirst / 900f - PlayerData.Player.a / 18f;
+                        timer = 1.2f - PlayerData.Player.hung / 900f - PlayerData.Player.thirst / 900f - PlayerData.Player.Agility / 18f;
                     }
 
                     if (r(0, 24) == 1)

@@ -2,7 +2,7 @@
  * Sells six armour sets. Each buy method checks caps against the price and a minimum level,
  * charges the price, overwrites the shared PlayerData.myArm fields and then calls
  * armController.checkArm, followed by a purchase or refusal sound from the sounds component. armor
- * is the health that research adds on every explored day, and n equal to 3 stops radiation from
+ * is the health that research adds on every explored day, and ArmorIndex equal to 3 stops radiation from
  * building up there.
  */
 using UnityEngine.UI;
@@ -21,7 +21,7 @@ public class shopArm : MonoBehaviour
             // The previous armour is replaced outright with no trade-in, unlike bags in shopBag.
             PlayerData.Player.cups -= 800;
             PlayerData.myArm.name = "Укреплённый комбез";
-            PlayerData.myArm.n = 1;
+            PlayerData.myArm.ArmorIndex = 1;
             PlayerData.myArm.slots = 1;
             PlayerData.myArm.armor = 1;
             // checkArm runs after all four fields are set, so it sees the complete new armour.
@@ -42,7 +42,7 @@ public class shopArm : MonoBehaviour
         {
             PlayerData.Player.cups -= 1500;
             PlayerData.myArm.name = "Куртка";
-            PlayerData.myArm.n = 2;
+            PlayerData.myArm.ArmorIndex = 2;
             PlayerData.myArm.slots = 3;
             PlayerData.myArm.armor = 0;
             GetComponent<armController>().checkArm();
@@ -62,7 +62,7 @@ public class shopArm : MonoBehaviour
             PlayerData.myArm.name = "Химкостюм";
             // research tests for number 3 to skip radiation gain, so this set gives up armour and
             // slots in exchange for radiation protection.
-            PlayerData.myArm.n = 3;
+            PlayerData.myArm.ArmorIndex = 3;
             PlayerData.myArm.slots = 0;
             PlayerData.myArm.armor = 0;
             GetComponent<armController>().checkArm();
@@ -80,7 +80,7 @@ public class shopArm : MonoBehaviour
         {
             PlayerData.Player.cups -= 5000;
             PlayerData.myArm.name = "Военная форма";
-            PlayerData.myArm.n = 4;
+            PlayerData.myArm.ArmorIndex = 4;
             PlayerData.myArm.slots = 2;
             PlayerData.myArm.armor = 3;
             GetComponent<armController>().checkArm();
@@ -98,7 +98,7 @@ public class shopArm : MonoBehaviour
         {
             PlayerData.Player.cups -= 8000;
             PlayerData.myArm.name = "Охотничий комбез";
-            PlayerData.myArm.n = 5;
+            PlayerData.myArm.ArmorIndex = 5;
             PlayerData.myArm.slots = 2;
             PlayerData.myArm.armor = 1;
             GetComponent<armController>().checkArm();
@@ -116,7 +116,7 @@ public class shopArm : MonoBehaviour
         {
             PlayerData.Player.cups -= 15000;
             PlayerData.myArm.name = "Укреплённый комбез";
-            PlayerData.myArm.n = 6;
+            PlayerData.myArm.ArmorIndex = 6;
             PlayerData.myArm.slots = 7;
             PlayerData.myArm.armor = 5;
             GetComponent<armController>().checkArm();

@@ -19,10 +19,10 @@ public class shopGun : MonoBehaviour
     {
         gunObj.GetComponent<SpriteRenderer>().sprite = GunSprites[PlayerData.myGun.num];
         ammo.text = "x" + PlayerData.Player.ammo;
-        ammoPrice.text = "Купить(" + 6 * PlayerData.myGun.damage + ")";
+        ammoPrice.text = "Купить(" + 5 * PlayerData.myGun.damage + ")";
         if (PlayerData.lang == "eng")
         {
-            ammoPrice.text = "Buy(" + 6 * PlayerData.myGun.damage + ")";
+            ammoPrice.text = "Buy(" + 5 * PlayerData.myGun.damage + ")";
         }
     }
 

@@ -31,12 +31,12 @@ public class shopRashodniki : MonoBehaviour
 
     public void uploadPrice()
     {
-        pCanned = r(50 - PlayerData.Player.c, 60 - PlayerData.Player.c);
+        pCanned = r(50 - PlayerData.Player.Charisma, 60 - PlayerData.Player.Charisma);
         pMeat = r(17, 25);
-        pWater = r(50 - PlayerData.Player.c, 70 - PlayerData.Player.c);
-        pMed = r(180 - PlayerData.Player.c * 3, 240 - PlayerData.Player.c * 3);
-        pCola = r(150 - PlayerData.Player.c * 3, 180 - PlayerData.Player.c * 3);
-        pBeer = r(60 - PlayerData.Player.c, 70 - PlayerData.Player.c);
+        pWater = r(50 - PlayerData.Player.Charisma, 70 - PlayerData.Player.Charisma);
+        pMed = r(180 - PlayerData.Player.Charisma * 3, 240 - PlayerData.Player.Charisma * 3);
+        pCola = r(150 - PlayerData.Player.Charisma * 3, 180 - PlayerData.Player.Charisma * 3);
+        pBeer = r(60 - PlayerData.Player.Charisma, 70 - PlayerData.Player.Charisma);
         buy[0].text = "Купить(" + pCanned + ")Buy";
         buy[1].text = "Купить(" + pMeat + ")Buy";
         buy[2].text = "Купить(" + pWater + ")Buy";

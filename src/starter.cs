@@ -15,10 +15,10 @@ public class starter : MonoBehaviour
 
     private void FixedUpdate()
     {
-        StrengthValueText.text = PlayerData.Player.s + "";
-        IntelligenceValueText.text = PlayerData.Player.i + "";
-        CharismaValueText.text = PlayerData.Player.c + "";
-        AgilityValueText.text = PlayerData.Player.a + "";
+        StrengthValueText.text = PlayerData.Player.Strength + "";
+        IntelligenceValueText.text = PlayerData.Player.Intellect + "";
+        CharismaValueText.text = PlayerData.Player.Charisma + "";
+        AgilityValueText.text = PlayerData.Player.Agility + "";
         if (PlayerData.lang == "rus")
         {
             all.text = "Очков осталось: " + PlayerData.Player.all;
@@ -50,7 +50,7 @@ public class starter : MonoBehaviour
     {
         if (PlayerData.Player.all > 0)
         {
-            PlayerData.Player.s++;
+            PlayerData.Player.Strength++;
             PlayerData.Player.all--;
         }
         if(PlayerData.lang == "rus")
@@ -68,9 +68,9 @@ public class starter : MonoBehaviour
 
     public void minusS()
     {
-        if (PlayerData.Player.s > 1)
+        if (PlayerData.Player.Strength > 1)
         {
-            PlayerData.Player.s--;
+            PlayerData.Player.Strength--;
             PlayerData.Player.all++;
         }
         if(PlayerData.lang == "rus")
@@ -90,7 +90,7 @@ public class starter : MonoBehaviour
     {
         if (PlayerData.Player.all > 0)
         {
-            PlayerData.Player.i++;
+            PlayerData.Player.Intellect++;
             PlayerData.Player.all--;
         }
         if (PlayerData.lang == "rus")
@@ -107,9 +107,9 @@ public class starter : MonoBehaviour
     }
     public void minusI()
     {
-        if (PlayerData.Player.i > 1)
+        if (PlayerData.Player.Intellect > 1)
         {
-            PlayerData.Player.i--;
+            PlayerData.Player.Intellect--;
             PlayerData.Player.all++;
         }
         if(PlayerData.lang == "rus")
@@ -129,7 +129,7 @@ public class starter : MonoBehaviour
     {
         if (PlayerData.Player.all > 0)
         {
-            PlayerData.Player.c++;
+            PlayerData.Player.Charisma++;
             PlayerData.Player.all--;
         }
         if(PlayerData.lang == "rus")
@@ -147,9 +147,9 @@ public class starter : MonoBehaviour
 
     public void minusC()
     {
-        if (PlayerData.Player.c > 1)
+        if (PlayerData.Player.Charisma > 1)
         {
-            PlayerData.Player.c--;
+            PlayerData.Player.Charisma--;
             PlayerData.Player.all++;
         }
         if(PlayerData.lang == "rus")
@@ -169,7 +169,7 @@ public class starter : MonoBehaviour
     {
         if (PlayerData.Player.all > 0)
         {
-            PlayerData.Player.a++;
+            PlayerData.Player.Agility++;
             PlayerData.Player.all--;
         }
         if(PlayerData.lang == "rus")
@@ -187,9 +187,9 @@ public class starter : MonoBehaviour
 
     public void minusA()
     {
-        if (PlayerData.Player.a > 1)
+        if (PlayerData.Player.Agility > 1)
         {
-            PlayerData.Player.a--;
+            PlayerData.Player.Agility--;
             PlayerData.Player.all++;
         }
         if(PlayerData.lang == "rus")
@@ -218,11 +218,11 @@ public class starter : MonoBehaviour
         {
             PlayerData.Player.name = "Pocketer";
         }
-        PlayerData.Player.hp = 100 + (PlayerData.Player.s*10);
+        PlayerData.Player.hp = 100 + (PlayerData.Player.Strength*10);
         PlayerData.Player.hung = 100;
         PlayerData.Player.thirst = 100;
         PlayerPrefs.SetString("start", "Уже играл");
-        PlayerData.Player.maxhp = 100 + PlayerData.Player.s*10;
+        PlayerData.Player.maxhp = 100 + PlayerData.Player.Strength*10;
         SceneManager.LoadScene("test");
     }
 }

@@ -19,8 +19,8 @@ public class textUpdater : MonoBehaviour
     {
         if (PlayerData.lang == "rus")
         {
-            PlayerData.Player.w = PlayerData.Player.canned + PlayerData.Player.meat + PlayerData.Player.water + PlayerData.Player.med + PlayerData.Player.cola + PlayerData.Player.beer + PlayerData.myGun.weight;
-            PlayerData.Player.maxw = 5 + PlayerData.Player.s + PlayerData.myBag.slots + PlayerData.myArm.slots;
+            PlayerData.Player.Weight = PlayerData.Player.canned + PlayerData.Player.meat + PlayerData.Player.water + PlayerData.Player.med + PlayerData.Player.cola + PlayerData.Player.beer + PlayerData.myGun.weight;
+            PlayerData.Player.MaxWeight = 5 + PlayerData.Player.Strength + PlayerData.myBag.slots + PlayerData.myArm.slots;
             myGun.text = "Оружие:\n" + PlayerData.myGun.name + "(Урон:" + PlayerData.myGun.damage + ";Вес:" + PlayerData.myGun.weight + ")";
             myBag.text = "Рюкзак:\n" + PlayerData.myBag.name + "(Макс.вес:" + PlayerData.myBag.slots + ")";
             myArm.text = "Одежда:\n" + PlayerData.myArm.name + "(Макс.вес:" + PlayerData.myArm.slots + ";\nЗащита:" + PlayerData.myArm.armor + ")";
@@ -30,27 +30,27 @@ public class textUpdater : MonoBehaviour
             UpperLabels[2].text = "ГОЛ: " + PlayerData.Player.hung;
             UpperLabels[3].text = "ЖАЖ: " + PlayerData.Player.thirst;
             UpperLabels[4].text = "Опыт: " + PlayerData.Player.exp + "/" + PlayerData.Player.lvl * 600;
-            UpperLabels[5].text = "Вес: " + PlayerData.Player.w + "/" + PlayerData.Player.maxw;
+            UpperLabels[5].text = "Вес: " + PlayerData.Player.Weight + "/" + PlayerData.Player.MaxWeight;
             UpperLabels[6].text = "Крышки: " + PlayerData.Player.cups;
             UpperLabels[7].text = "БОЕП: " + PlayerData.Player.ammo;
             UpperLabels[8].text = PlayerData.Player.name;
             HpSlider.value = PlayerData.Player.hp;
-            WeightSlider.value = PlayerData.Player.w;
+            WeightSlider.value = PlayerData.Player.Weight;
             sliderHP.value = PlayerData.Player.hp;
             HpSlider.maxValue = PlayerData.Player.maxhp;
-            WeightSlider.maxValue = PlayerData.Player.maxw;
+            WeightSlider.maxValue = PlayerData.Player.MaxWeight;
             sliderHP.maxValue = PlayerData.Player.maxhp;
             hungS.value = PlayerData.Player.hung;
             thirstS.value = PlayerData.Player.thirst;
 
             PlayerPanelLabels[0].text = PlayerData.Player.name + "";
-            PlayerPanelLabels[1].text = PlayerData.Player.s + "";
-            PlayerPanelLabels[2].text = PlayerData.Player.i + "";
-            PlayerPanelLabels[3].text = PlayerData.Player.c + "";
-            PlayerPanelLabels[4].text = PlayerData.Player.a + "";
+            PlayerPanelLabels[1].text = PlayerData.Player.Strength + "";
+            PlayerPanelLabels[2].text = PlayerData.Player.Intellect + "";
+            PlayerPanelLabels[3].text = PlayerData.Player.Charisma + "";
+            PlayerPanelLabels[4].text = PlayerData.Player.Agility + "";
             PlayerPanelLabels[5].text = PlayerData.Player.hp + "/" + PlayerData.Player.maxhp;
             PlayerPanelLabels[6].text = "Радиация: : " + PlayerData.Player.rad;
-            PlayerPanelLabels[7].text = PlayerData.Player.w + "/" + PlayerData.Player.maxw;
+            PlayerPanelLabels[7].text = PlayerData.Player.Weight + "/" + PlayerData.Player.MaxWeight;
 
             PlayerPanelLabels[8].text = "Опыт: " + PlayerData.Player.exp + "/" + PlayerData.Player.lvl * 600;
             PlayerPanelLabels[9].text = "Уровень: " + PlayerData.Player.lvl;
@@ -64,8 +64,8 @@ public class textUpdater : MonoBehaviour
         }
         if (PlayerData.lang == "eng")
         {
-            PlayerData.Player.w = PlayerData.Player.canned + PlayerData.Player.meat + PlayerData.Player.water + PlayerData.Player.med + PlayerData.Player.cola + PlayerData.Player.beer + PlayerData.myGun.weight;
-            PlayerData.Player.maxw = 5 + PlayerData.Player.s + PlayerData.myBag.slots + PlayerData.myArm.slots;
+            PlayerData.Player.Weight = PlayerData.Player.canned + PlayerData.Player.meat + PlayerData.Player.water + PlayerData.Player.med + PlayerData.Player.cola + PlayerData.Player.beer + PlayerData.myGun.weight;
+            PlayerData.Player.MaxWeight = 5 + PlayerData.Player.Strength + PlayerData.myBag.slots + PlayerData.myArm.slots;
             myGun.text = "Gun:\n" + PlayerData.myGun.name + "(Damage:" + PlayerData.myGun.damage + ";Weight:" + PlayerData.myGun.weight + ")";
             myBag.text = "Bagpack:\n" + PlayerData.myBag.name + "(Max.weight:" + PlayerData.myBag.slots + ")";
             myArm.text = "Wear:\n" + PlayerData.myArm.name + "(Max.weight:" + PlayerData.myArm.slots + ";\nArmor:" + PlayerData.myArm.armor + ")";
@@ -75,27 +75,27 @@ public class textUpdater : MonoBehaviour
             UpperLabels[2].text = "HUNG: " + PlayerData.Player.hung;
             UpperLabels[3].text = "THRST: " + PlayerData.Player.thirst;
             UpperLabels[4].text = "EXP: " + PlayerData.Player.exp + "/" + PlayerData.Player.lvl * 600;
-            UpperLabels[5].text = "WGHT: " + PlayerData.Player.w + "/" + PlayerData.Player.maxw;
+            UpperLabels[5].text = "WGHT: " + PlayerData.Player.Weight + "/" + PlayerData.Player.MaxWeight;
             UpperLabels[6].text = "CAPS: " + PlayerData.Player.cups;
             UpperLabels[7].text = "AMMO: " + PlayerData.Player.ammo;
             UpperLabels[8].text = PlayerData.Player.name;
             HpSlider.value = PlayerData.Player.hp;
-            WeightSlider.value = PlayerData.Player.w;
+            WeightSlider.value = PlayerData.Player.Weight;
             sliderHP.value = PlayerData.Player.hp;
             HpSlider.maxValue = PlayerData.Player.maxhp;
-            WeightSlider.maxValue = PlayerData.Player.maxw;
+            WeightSlider.maxValue = PlayerData.Player.MaxWeight;
             sliderHP.maxValue = PlayerData.Player.maxhp;
             hungS.value = PlayerData.Player.hung;
             thirstS.value = PlayerData.Player.thirst;
 
             PlayerPanelLabels[0].text = PlayerData.Player.name + "";
-            PlayerPanelLabels[1].text = PlayerData.Player.s + "";
-            PlayerPanelLabels[2].text = PlayerData.Player.i + "";
-            PlayerPanelLabels[3].text = PlayerData.Player.c + "";
-            PlayerPanelLabels[4].text = PlayerData.Player.a + "";
+            PlayerPanelLabels[1].text = PlayerData.Player.Strength + "";
+            PlayerPanelLabels[2].text = PlayerData.Player.Intellect + "";
+            PlayerPanelLabels[3].text = PlayerData.Player.Charisma + "";
+            PlayerPanelLabels[4].text = PlayerData.Player.Agility + "";
             PlayerPanelLabels[5].text = PlayerData.Player.hp + "/" + PlayerData.Player.maxhp;
             PlayerPanelLabels[6].text = "Rads: " + PlayerData.Player.rad;
-            PlayerPanelLabels[7].text = PlayerData.Player.w + "/" + PlayerData.Player.maxw;
+            PlayerPanelLabels[7].text = PlayerData.Player.Weight + "/" + PlayerData.Player.MaxWeight;
 
             PlayerPanelLabels[8].text = "Expr: " + PlayerData.Player.exp + "/" + PlayerData.Player.lvl * 600;
             PlayerPanelLabels[9].text = "Level: " + PlayerData.Player.lvl;
@@ -131,7 +131,7 @@ public class textUpdater : MonoBehaviour
         if (PlayerData.Player.all > 0)
         {
             PlayerData.Player.all--;
-            PlayerData.Player.s++;
+            PlayerData.Player.Strength++;
             PlayerData.Player.maxhp += 10;
         }
     }
@@ -141,7 +141,7 @@ public class textUpdater : MonoBehaviour
         if (PlayerData.Player.all > 0)
         {
             PlayerData.Player.all--;
-            PlayerData.Player.i++;
+            PlayerData.Player.Intellect++;
         }
     }
     //3
@@ -150,7 +150,7 @@ public class textUpdater : MonoBehaviour
         if (PlayerData.Player.all > 0)
         {
             PlayerData.Player.all--;
-            PlayerData.Player.c++;
+            PlayerData.Player.Charisma++;
         }
     }
     //4
@@ -159,7 +159,7 @@ public class textUpdater : MonoBehaviour
         if (PlayerData.Player.all > 0)
         {
             PlayerData.Player.all--;
-            PlayerData.Player.a++;
+            PlayerData.Player.Agility++;
         }
     }
 }
