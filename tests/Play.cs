@@ -19,7 +19,13 @@ static class Play
     /// <summary>A new process over the same prefs file, with the scene loaded.</summary>
     public static Game Start(string scene)
     {
-        typeof(PlayerData).TypeInitializer.Invoke(null, null);
+        PlayerData.Player = new PlayerData.Player2();
+        PlayerData.myGun = new PlayerData.Weapon("Помповый дробовик", 5, 2, 0, 0);
+        PlayerData.myBag = new PlayerData.Backpack("Потёртая сумка", 2, 0);
+        PlayerData.myArm = new PlayerData.Armor("Комбез", 0, 0, 0);
+        PlayerData.timerRate = 20;
+        PlayerData.haveAds = "Yes";
+        PlayerData.lang = "eng";
         radio.State = null;
         SceneManager.pending = null;
         PlayerPrefs.path = PlayerPrefs.path;
@@ -37,12 +43,13 @@ static class Play
         return Start(scene);
     }
 
-    /// <summary>A new player in the game scene, created through the first screens.</summary>
+    /// <summary>A new player in the game scene, created through the first screens, one frame in.</summary>
     public static Game NewGame(string lang = "eng")
     {
         var game = Fresh("MainScene");
         game.Press(lang);
         game.Press("StartGame");
+        game.Frame();
         return game;
     }
 
