@@ -58,6 +58,7 @@ public class Game
         ["research.LogTitleText"] = "TitleText", ["translate.mark0"] = "QuestionText",
     };
 
+    /// <summary>GameObjects that the scripts colour or draw on, and those that the scene starts hidden.</summary>
     static readonly string[] coloured = { "ButtonObjects", "star", "objects", "objectsENG" };
     static readonly string[] drawn = { "gunObj", "bagObj" };
     static readonly string[] hidden =
@@ -92,7 +93,7 @@ public class Game
     {
         var made = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         var fields = scripts.SelectMany(s => s.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance)
-            .Where(f => Made(f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType)).Select(f => (s, f))).ToList();
+            .Where(f => InScene(f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType)).Select(f => (s, f))).ToList();
         foreach (var (script, field) in fields)
         {
             if (field.GetValue(script) != null) continue;
@@ -110,7 +111,8 @@ public class Game
         }
     }
 
-    static bool Made(Type type)
+    /// <summary>Whether a field of this type holds something of the scene.</summary>
+    static bool InScene(Type type)
     {
         return type == typeof(GameObject) || type == typeof(AudioClip) || type == typeof(Sprite) || typeof(Component).IsAssignableFrom(type);
     }

@@ -62,6 +62,12 @@ static class Play
         return game;
     }
 
+    /// <summary>How often the clip has played.</summary>
+    public static int Played(string clip)
+    {
+        return output.ToString().Split("plays " + clip + "\n").Length - 1;
+    }
+
     public static T Script<T>(this Game game)
     {
         return game.objects.Select(o => o.GetComponent<T>()).First(c => c != null);

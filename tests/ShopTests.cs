@@ -87,7 +87,7 @@ public class ShopTests
         game.Press("buyMed");
         game.Press("cellBeer");
         Assert.Equal((0, 0, 0), (p.cups, p.med, p.beer));
-        Assert.Equal(2, Play.output.ToString().Split("plays FailClip").Length - 1);
+        Assert.Equal(2, Play.Played("FailClip"));
         p.Charisma = 10;
         game.Press("researchWasteland");
         Assert.InRange(Price(game, "buy0"), 40, 49);
@@ -127,7 +127,7 @@ public class ShopTests
         p.cups = 100;
         game.Press("buyAmmo");
         Assert.Equal((100, 0), (p.cups, p.ammo));
-        Assert.Equal(2, Play.output.ToString().Split("plays NoMoneyClip").Length - 1);
+        Assert.Equal(2, Play.Played("NoMoneyClip"));
     }
 
     [Fact]
@@ -156,7 +156,7 @@ public class ShopTests
         PlayerData.myBag.slots = 8;
         game.Press("BuyLeatherBag");
         Assert.Equal(10000, p.cups);
-        Assert.Equal(2, Play.output.ToString().Split("plays NoMoneyClip").Length - 1);
+        Assert.Equal(2, Play.Played("NoMoneyClip"));
     }
 
     [Fact]

@@ -42,7 +42,7 @@ public class WorldTests
         p.thirst = 99;
         game.Press("changeLocation");
         Assert.Equal(0, p.Location);
-        Assert.Equal(3, Play.output.ToString().Split("plays NoMoneyClip").Length - 1);
+        Assert.Equal(3, Play.Played("NoMoneyClip"));
         p.thirst = 100;
         game.Press("changeLocation");
         Assert.Equal("Торговый центр", game.Text("locationText1"));
