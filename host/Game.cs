@@ -104,9 +104,10 @@ public class Game
                 field.SetValue(script, Make(field.FieldType, name, field.Name, made));
                 continue;
             }
-            var array = Array.CreateInstance(field.FieldType.GetElementType(), sizes.GetValueOrDefault(key));
+            var element = field.FieldType.GetElementType();
+            var array = Array.CreateInstance(element, sizes.GetValueOrDefault(key));
             for (int i = 0; i < array.Length; i++)
-                array.SetValue(Make(array.GetType().GetElementType(), name + i, field.Name, made), i);
+                array.SetValue(Make(element, name + i, field.Name, made), i);
             field.SetValue(script, array);
         }
     }
