@@ -18,6 +18,9 @@ public class Game
     /// <summary>The objects of the scene that is loaded, and those kept from earlier scenes.</summary>
     public readonly List<GameObject> objects = new List<GameObject>();
 
+    /// <summary>Called as a scene has been built, before its scripts' Awake and Start.</summary>
+    public Action built;
+
     /// <summary>Each scene's GameObjects that hold scripts, with their components in start order.</summary>
     static readonly Dictionary<string, (string, Type[])[]> scenes = new Dictionary<string, (string, Type[])[]>(StringComparer.OrdinalIgnoreCase)
     {
@@ -84,6 +87,7 @@ public class Game
         }
         Wire(Scripts(objects.Skip(first)));
         var added = objects.Skip(first).ToList();
+        built?.Invoke();
         Send(added, "Awake");
         Send(added, "Start");
     }

@@ -4,6 +4,7 @@
  * and "quit" or the end of the input quits. After each line it writes what changed on the screen.
  */
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
@@ -48,22 +49,19 @@ static class Program
 
     /// <summary>
     /// Runs the command, then writes each object shown or hidden and each change to what it shows
-    /// (a Text as "name: text"); when a scene has loaded, each non-empty Text of it.
+    /// (a Text as "name: text"); a scene that loads is set against the scene as it was built.
     /// </summary>
     static void Show(Game game, Action command)
     {
-        var before = game.objects.ToDictionary(o => o, o => (o.activeSelf, State(o)));
+        var before = new Dictionary<GameObject, (bool, string)>();
+        game.built = () => { foreach (var o in game.objects) before.TryAdd(o, (o.activeSelf, State(o))); };
+        game.built();
         command();
         foreach (var o in game.objects)
         {
-            string state = State(o);
-            if (!before.TryGetValue(o, out var was))
-            {
-                if (!string.IsNullOrEmpty(o.GetComponent<Text>()?.text)) Console.WriteLine(o.name + ": " + state);
-                continue;
-            }
-            if (o.activeSelf != was.activeSelf) Console.WriteLine(o.name + (o.activeSelf ? " shown" : " hidden"));
-            if (state != was.Item2) Console.WriteLine(o.name + ": " + state);
+            var (active, state) = before[o];
+            if (o.activeSelf != active) Console.WriteLine(o.name + (o.activeSelf ? " shown" : " hidden"));
+            if (State(o) != state) Console.WriteLine(o.name + ": " + State(o));
         }
     }
 
