@@ -59,9 +59,10 @@ static class Program
         command();
         foreach (var o in game.objects)
         {
-            var (active, state) = before[o];
+            var (active, was) = before[o];
+            string state = State(o);
             if (o.activeSelf != active) Console.WriteLine(o.name + (o.activeSelf ? " shown" : " hidden"));
-            if (State(o) != state) Console.WriteLine(o.name + ": " + State(o));
+            if (state != was) Console.WriteLine(o.name + ": " + state);
         }
     }
 
