@@ -87,6 +87,4 @@ static class Play
     {
         return game.Object(name).activeSelf;
     }
-
-    public static PlayerData.Player2 Player { get { return PlayerData.Player; } }
 }

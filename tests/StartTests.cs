@@ -39,8 +39,8 @@ public class StartTests
         game.Press("eng");
         game.Press("plusS");
         game.Press("minusI");
-        Assert.Equal(2, Play.Player.Strength);
-        Assert.Equal(1, Play.Player.Intellect);
+        Assert.Equal(2, PlayerData.Player.Strength);
+        Assert.Equal(1, PlayerData.Player.Intellect);
         Assert.Equal("Points: 7", game.Text("all"));
         Assert.Equal("Intelligence", game.Text("NameLabel"));
         game.Enter("nameT", "Ann");
@@ -61,10 +61,10 @@ public class StartTests
         var game = Play.Fresh("MainScene");
         game.Press("rus");
         for (int i = 0; i < 9; i++) game.Press("plusA");
-        Assert.Equal(9, Play.Player.Agility);
-        Assert.Equal(0, Play.Player.all);
+        Assert.Equal(9, PlayerData.Player.Agility);
+        Assert.Equal(0, PlayerData.Player.all);
         game.Press("minusC");
-        Assert.Equal(1, Play.Player.Charisma);
+        Assert.Equal(1, PlayerData.Player.Charisma);
         Assert.Equal("Харизма", game.Text("NameLabel"));
         Assert.Equal("Очков осталось: 0", game.Text("all"));
         game.Press("StartGame");
