@@ -148,7 +148,7 @@ public class PlayerData : MonoBehaviour
             timerRate = PlayerPrefs.GetFloat("timerRate");
         }
 
-        if (PlayerPrefs.GetString("haveAds") != null)
+        if (PlayerPrefs.GetString("haveAds") != "")
         {
             haveAds = PlayerPrefs.GetString("haveAds");
         }

@@ -15,7 +15,7 @@ public class dateSaver : MonoBehaviour {
         dateSave _t = new dateSave();
         dateSave _t_ = new dateSave();
 
-        _t_ = JsonUtility.FromJson<dateSave>(PlayerPrefs.GetString("dateSave"));
+        _t_ = JsonUtility.FromJson<dateSave>(PlayerPrefs.GetString("dateSave")) ?? _t;
 
         System.TimeSpan t = System.Convert.ToDateTime(_t.data) - System.Convert.ToDateTime(_t_.data);
 

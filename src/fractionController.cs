@@ -31,7 +31,7 @@ public class fractionController : MonoBehaviour {
             return "НКР";
         }
 
-        if (PlayerData.Player.bos > PlayerData.Player.ncr && PlayerData.Player.bos > PlayerData.Player.rey)
+        if (PlayerData.Player.bos > PlayerData.Player.ncr && PlayerData.Player.bos >= PlayerData.Player.rey)
         {
             return "Братство стали";
         }
@@ -58,7 +58,7 @@ public class fractionController : MonoBehaviour {
             objFraction[0].SetActive(true);
         }
 
-        if (PlayerData.Player.bos > PlayerData.Player.ncr && PlayerData.Player.bos > PlayerData.Player.rey)
+        if (PlayerData.Player.bos > PlayerData.Player.ncr && PlayerData.Player.bos >= PlayerData.Player.rey)
         {
             objFraction[1].SetActive(true);
         }

@@ -298,7 +298,7 @@ public class research : MonoBehaviour
 
 
                         //Урон от голода и жажды
-                        if (PlayerData.Player.hung == 0 | PlayerData.Player.thirst == 0) { PlayerData.Player.hp -= 3; }
+                        if (PlayerData.Player.hung <= 0 | PlayerData.Player.thirst <= 0) { PlayerData.Player.hp -= 3; }
                         //Трата патронов
 
                         if (PlayerData.Player.ammo > 0)
@@ -416,7 +416,7 @@ public class research : MonoBehaviour
                 else { AddLogEntry("Слишком тяжело. Рюкзак переполнен."); }
             }
             //Запись последнего сообщения перед смертью
-            if (PlayerData.Player.hp <= 0) { AddLogEntry("Наверное, это последняя заметка в моем журнале..."); LatestLogText.text = ""; LogText1.text = ""; LogText2.text = ""; LogText3.text = ""; LogText4.text = ""; GetComponent<die>().dieF(); }
+            else if (PlayerData.Player.hp <= 0) { AddLogEntry("Наверное, это последняя заметка в моем журнале..."); LatestLogText.text = ""; LogText1.text = ""; LogText2.text = ""; LogText3.text = ""; LogText4.text = ""; GetComponent<die>().dieF(); }
 
         }
 
@@ -489,7 +489,7 @@ public class research : MonoBehaviour
 
 
                         //Урон от голода и жажды
-                        if (PlayerData.Player.hung == 0 | PlayerData.Player.thirst == 0) { PlayerData.Player.hp -= 3; }
+                        if (PlayerData.Player.hung <= 0 | PlayerData.Player.thirst <= 0) { PlayerData.Player.hp -= 3; }
                         //Трата патронов
 
                         if (PlayerData.Player.ammo > 0)
@@ -572,7 +572,7 @@ public class research : MonoBehaviour
                 else { AddLogEntry("Too heavy. The backpack is full."); }
             }
             //Запись последнего сообщения перед смертью
-            if (PlayerData.Player.hp <= 0) { AddLogEntry("probably this is the last note in my journal..."); LatestLogText.text = ""; LogText1.text = ""; LogText2.text = ""; LogText3.text = ""; LogText4.text = ""; GetComponent<die>().dieF(); }
+            else if (PlayerData.Player.hp <= 0) { AddLogEntry("probably this is the last note in my journal..."); LatestLogText.text = ""; LogText1.text = ""; LogText2.text = ""; LogText3.text = ""; LogText4.text = ""; GetComponent<die>().dieF(); }
 
         }
     }

@@ -115,7 +115,7 @@ public class shopArm : MonoBehaviour
         if (PlayerData.Player.cups >= 15000 && PlayerData.Player.lvl > 12)
         {
             PlayerData.Player.cups -= 15000;
-            PlayerData.myArm.name = "Укреплённый комбез";
+            PlayerData.myArm.name = "Боевая броня";
             PlayerData.myArm.ArmorIndex = 6;
             PlayerData.myArm.slots = 7;
             PlayerData.myArm.armor = 5;

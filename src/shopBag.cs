@@ -24,16 +24,16 @@ public class shopBag : MonoBehaviour
         //Если куплен последний доступный слот, то другие слоты не доступны для покупки.
         if (PlayerData.myBag.slots == 15)
         {
-            // With 15 slots all four labels are marked, with 12 the first three and with 8 the
-            // first two.
+            // With 15 slots all four labels are marked, with 12 the first three, with 8 the
+            // first two and with 5 the first.
             PriceTexts[0].text = "Нет в продаже";
             PriceTexts[1].text = "Нет в продаже";
             PriceTexts[2].text = "Нет в продаже";
             PriceTexts[3].text = "Нет в продаже";
         }
 
-        // Only the slot counts 15, 12 and 8 mark labels, and labels are never changed back, so
-        // text set earlier stays. A bag with 5 slots marks none.
+        // Only the slot counts 15, 12, 8 and 5 mark labels, and labels are never changed back, so
+        // text set earlier stays.
         if (PlayerData.myBag.slots == 12)
         {
             PriceTexts[0].text = "Нет в продаже";
@@ -45,6 +45,11 @@ public class shopBag : MonoBehaviour
         {
             PriceTexts[0].text = "Нет в продаже";
             PriceTexts[1].text = "Нет в продаже";
+        }
+
+        if (PlayerData.myBag.slots == 5)
+        {
+            PriceTexts[0].text = "Нет в продаже";
         }
 
     }

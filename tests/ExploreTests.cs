@@ -30,6 +30,11 @@ public class ExploreTests
         Assert.InRange(p.hp, 110 - 3 - 4 - rad, 110 - 4 - rad);
         Assert.InRange(p.rad, rad, rad + 1);
         Assert.InRange(p.ammo, 91, 93);
+
+        game.Wait(2);
+        (p.hp, p.hung, rad) = (110, 1, p.rad);
+        game.Press("researchWasteland");
+        Assert.InRange(p.hp, 110 - 3 - 4 - rad - 3, 110 - 4 - rad - 3);
     }
 
     [Fact]

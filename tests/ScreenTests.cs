@@ -95,6 +95,7 @@ public class ScreenTests
     public void TheAdsLabelFollowsTheSavedFlag()
     {
         var game = Play.NewGame();
+        Assert.Equal("Yes", PlayerPrefs.GetString("haveAds"));
         Assert.Equal("Отключить рекламу", game.Text("ads"));
         PlayerData.haveAds = "No";
         game.Press("offAds.Start");

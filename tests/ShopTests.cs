@@ -92,6 +92,11 @@ public class ShopTests
         game.Press("researchWasteland");
         Assert.InRange(Price(game, "buy0"), 40, 49);
         Assert.InRange(Price(game, "buy3"), 150, 209);
+        (p.Charisma, p.cups) = (60, 0);
+        game.Press("uploadPrice");
+        Assert.Equal(1, Price(game, "buy4"));
+        game.Press("buyCola");
+        Assert.Equal((0, 0), (p.cups, p.cola));
     }
 
     [Fact]

@@ -144,6 +144,7 @@ public class WorldTests
     public void TimeAwayShortensTheRewardCountdown()
     {
         var game = Play.NewGame();
+        Assert.DoesNotContain("Exception", Play.output.ToString());
         PlayerData.Player.Timer = 600;
         game.Frame();
         AwayFrom(DateTime.Now.AddMinutes(-5));
