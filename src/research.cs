@@ -416,7 +416,7 @@ public class research : MonoBehaviour
                 else { AddLogEntry("Слишком тяжело. Рюкзак переполнен."); }
             }
             //Запись последнего сообщения перед смертью
-            else if (PlayerData.Player.hp <= 0) { AddLogEntry("Наверное, это последняя заметка в моем журнале..."); LatestLogText.text = ""; LogText1.text = ""; LogText2.text = ""; LogText3.text = ""; LogText4.text = ""; GetComponent<die>().dieF(); }
+            if (PlayerData.Player.hp <= 0) { AddLogEntry("Наверное, это последняя заметка в моем журнале..."); LatestLogText.text = ""; LogText1.text = ""; LogText2.text = ""; LogText3.text = ""; LogText4.text = ""; GetComponent<die>().dieF(); }
 
         }
 
@@ -572,7 +572,7 @@ public class research : MonoBehaviour
                 else { AddLogEntry("Too heavy. The backpack is full."); }
             }
             //Запись последнего сообщения перед смертью
-            else if (PlayerData.Player.hp <= 0) { AddLogEntry("probably this is the last note in my journal..."); LatestLogText.text = ""; LogText1.text = ""; LogText2.text = ""; LogText3.text = ""; LogText4.text = ""; GetComponent<die>().dieF(); }
+            if (PlayerData.Player.hp <= 0) { AddLogEntry("probably this is the last note in my journal..."); LatestLogText.text = ""; LogText1.text = ""; LogText2.text = ""; LogText3.text = ""; LogText4.text = ""; GetComponent<die>().dieF(); }
 
         }
     }

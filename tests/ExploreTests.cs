@@ -72,6 +72,7 @@ public class ExploreTests
         Assert.Equal("", game.Text("LatestLogText"));
         Assert.Equal("", game.Text("LogText1"));
         Assert.Equal(0, PlayerData.Player.hp);
+        Assert.Equal(1, PlayerData.Player.day);
         Assert.Equal("", PlayerPrefs.GetString("iSave"));
     }
 
