@@ -12,20 +12,17 @@ public class dateSaver : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        dateSave _t = new dateSave();
-        dateSave _t_ = new dateSave();
+        dateSave now = new dateSave();
 
-        _t_ = JsonUtility.FromJson<dateSave>(PlayerPrefs.GetString("dateSave")) ?? _t;
+        dateSave saved = JsonUtility.FromJson<dateSave>(PlayerPrefs.GetString("dateSave")) ?? now;
 
-        System.TimeSpan t = System.Convert.ToDateTime(_t.data) - System.Convert.ToDateTime(_t_.data);
+        System.TimeSpan t = System.Convert.ToDateTime(now.data) - System.Convert.ToDateTime(saved.data);
 
         int hours = (int)t.TotalHours;
         int minutes = t.Minutes;
         int sec = t.Seconds;
 
-        int seconds = 0;
-
-        seconds += hours * 3600 + minutes * 60 + sec;
+        int seconds = hours * 3600 + minutes * 60 + sec;
 
         PlayerData.Player.Timer -= seconds;
 
