@@ -150,9 +150,7 @@ public class fraction : MonoBehaviour {
 
     private int r(int a, int b)
     {
-        int _r = Random.Range(a, b);
-
-        return _r;
+        return Random.Range(a, b);
     }
 
 

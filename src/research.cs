@@ -581,7 +581,7 @@ public class research : MonoBehaviour
             /// array.Length) therefore always gives a valid index for a non-empty array, and equal
             /// bounds return a.
             /// </summary>
-            int r(int a, int b) { int c = UnityEngine.Random.Range(a, b); return c; }
+            int r(int a, int b) { return UnityEngine.Random.Range(a, b); }
 
         /// <summary>
         /// Plays the click sound and has no game effect. It uses the same AudioSource as

@@ -239,7 +239,6 @@ public class shopRashodniki : MonoBehaviour
 
     private int r(int a, int b)
     {
-        int r = System.Math.Max(1, UnityEngine.Random.Range(a, b));
-        return r;
+        return System.Math.Max(1, UnityEngine.Random.Range(a, b));
     }
 }
