@@ -81,7 +81,7 @@ public class fractionController : MonoBehaviour {
             button.SetActive(true);
         }
 
-        upload_();
+        clampAndUpload();
 
         if (PlayerData.Player.Timer % 60 >= 10)
         {
@@ -92,7 +92,7 @@ public class fractionController : MonoBehaviour {
             timerT.text = "Осталось до награды: " + (int)(PlayerData.Player.Timer / 60) + ":0" + (int)(PlayerData.Player.Timer% 60);
         }
     }
-    private void upload_()
+    private void clampAndUpload()
     {
         if (PlayerData.Player.ncr < 0)
         {
