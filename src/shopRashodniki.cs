@@ -58,11 +58,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups -= pCanned;
             PlayerData.Player.canned += 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -72,11 +72,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups += pCanned / 2;
             PlayerData.Player.canned -= 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -87,11 +87,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups -= pMeat;
             PlayerData.Player.meat += 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -101,11 +101,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups += pMeat / 2;
             PlayerData.Player.meat -= 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -116,11 +116,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups -= pWater;
             PlayerData.Player.water += 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -130,11 +130,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups += pWater / 2;
             PlayerData.Player.water -= 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -145,11 +145,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups -= pMed;
             PlayerData.Player.med += 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -159,11 +159,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups += pMed / 2;
             PlayerData.Player.med -= 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -174,11 +174,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups -= pCola;
             PlayerData.Player.cola += 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -188,11 +188,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups += pCola / 2;
             PlayerData.Player.cola -= 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -203,11 +203,11 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups -= pBeer;
             PlayerData.Player.beer += 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
@@ -217,21 +217,21 @@ public class shopRashodniki : MonoBehaviour
         {
             PlayerData.Player.cups += pBeer / 2;
             PlayerData.Player.beer -= 1;
-            sound0();
+            playSuccess();
         }
         else
         {
-            sound1();
+            playFail();
         }
     }
 
-    void sound0()
+    void playSuccess()
     {
         gameObject.GetComponent<AudioSource>().clip = SuccessClip;
         gameObject.GetComponent<AudioSource>().Play();
     }
 
-    void sound1()
+    void playFail()
     {
         gameObject.GetComponent<AudioSource>().clip = FailClip;
         gameObject.GetComponent<AudioSource>().Play();
