@@ -9,8 +9,6 @@ using UnityEngine.UI;
 using UnityEngine;
 public class shopArm : MonoBehaviour
 {
-    public shopArm() { }
-
     public void buyArm1()
     {
         // Both conditions must hold, and a player who is short of level hears the same no-money

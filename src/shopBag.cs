@@ -11,7 +11,6 @@ public class shopBag : MonoBehaviour
     public Sprite[] BagSprites;
     public UnityEngine.UI.Text[] PriceTexts;
     public GameObject bagObj;
-    public shopBag() { }
     void Start() { checkBag(); }
 
     void checkBag()
